@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CheckConnection : MonoBehaviour
+{
+    public bool StateConnection
+    {
+        get { return Application.internetReachability != NetworkReachability.NotReachable; }
+    }
+}
