@@ -67,6 +67,7 @@ public class GUIController : MonoBehaviour
         else
         {
             print("there is no connection!!");
+            PopUp_Connection.SetActive(true);
         }
     }
     public void Play_Miku()

@@ -38,7 +38,7 @@ public class GameTests
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         Assert.Contains("[charID, 1]\nscene Transation loaded\n", Run("Play_Wuggy"));
         Application.internetReachability = NetworkReachability.NotReachable;
-        Assert.EndsWith("[charID, 3]\nthere is no connection!!\n", Run("Play_Pico"));
+        Assert.EndsWith("[charID, 3]\nthere is no connection!!\nPopUp_Connection shown\nPopUp_Connection hidden\n", Run("Play_Pico\nOkBtn"));
     }
 
     [Fact]
