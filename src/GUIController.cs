@@ -150,6 +150,7 @@ public class GUIController : MonoBehaviour
     IEnumerator GoRate(string packagename)
     {
         yield return new WaitForSeconds(0.1f);
+        Application.OpenURL("market://details?id=" + packagename);
     }
     public void RateUS(string packagename)
     {

@@ -92,4 +92,6 @@ public static class Application
 {
     public static NetworkReachability internetReachability = System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
         ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+
+    public static void OpenURL(string url) => Console.WriteLine("open " + url);
 }

@@ -50,4 +50,10 @@ public class GameTests
         Run("Play_Dady");
         Assert.Same(first, NewBehaviourScript.instance);
     }
+
+    [Fact]
+    public void RateUsOpensTheStorePage()
+    {
+        Assert.EndsWith("open market://details?id=com.example.game\n", Run("RateUS com.example.game"));
+    }
 }
