@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -40,7 +41,7 @@ public class Component
 {
     public GameObject gameObject;
 
-    public T GetComponent<T>() => (T)(object)gameObject.components.Find(c => c is T);
+    public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
 }
 
 public class MonoBehaviour : Component
